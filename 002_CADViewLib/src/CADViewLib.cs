@@ -89,6 +89,10 @@ namespace CADViewLib
         [SpecialName, DispId(0x1a4), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_PolyFaceVertexIndexes([In] int Index);
+
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 
     /// <summary>
@@ -139,6 +143,10 @@ namespace CADViewLib
         /// </summary>
         [DispId(0x12d), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetSHXMatrix([In, Out, MarshalAs(UnmanagedType.Struct)] ref object Matrix);
+
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 
     /// <summary>
@@ -177,6 +185,10 @@ namespace CADViewLib
         public virtual extern void GetBase([In] double AWidth, [In] double AHeight, [Out, In, MarshalAs(UnmanagedType.Interface)] ref Point3D Base, [In, MarshalAs(UnmanagedType.Interface), Out] ref Point3D Start);
         [DispId(0x12d), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetSHXMatrix([MarshalAs(UnmanagedType.Struct), In, Out] ref object Matrix);
+
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 
     /// <summary>
@@ -208,6 +220,10 @@ namespace CADViewLib
         public virtual extern void AssignEntity([In, MarshalAs(UnmanagedType.Interface)] Entity Source);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xe1)]
         public virtual extern void Iterate([In, MarshalAs(UnmanagedType.Interface)] Converter AConverter);
+
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 
     /// <summary>
@@ -239,5 +255,9 @@ namespace CADViewLib
         public virtual extern void AssignEntity([In, MarshalAs(UnmanagedType.Interface)] Entity Source);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xe1)]
         public virtual extern void Iterate([In, MarshalAs(UnmanagedType.Interface)] Converter AConverter);
+
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 }

@@ -69,5 +69,8 @@ namespace CADViewLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x12e)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Attrib get_Attribs([In] int Index);
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 }

@@ -42,5 +42,8 @@ namespace CADViewLib
         public virtual extern void AssignEntity([In, MarshalAs(UnmanagedType.Interface)] Entity Source);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xe1)]
         public virtual extern void Iterate([In, MarshalAs(UnmanagedType.Interface)] Converter AConverter);
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 }

@@ -40,5 +40,8 @@ namespace CADViewLib
         public virtual extern void AssignEntity([In, MarshalAs(UnmanagedType.Interface)] Entity Source);
         [DispId(0xe1), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Iterate([In, MarshalAs(UnmanagedType.Interface)] Converter AConverter);
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 }

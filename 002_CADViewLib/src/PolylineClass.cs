@@ -56,5 +56,8 @@ namespace CADViewLib
         /// </summary>
         [DispId(0x1a4), MethodImpl(MethodImplOptions.InternalCall), SpecialName] [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_PolyFaceVertexIndexes([In] int Index);
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
     }
 }
