@@ -76,10 +76,8 @@ namespace Tests
         {
             foreach (Type events in typeof(IEntityEvents_Event).Assembly.GetTypes().Where(type => type.IsDefined(typeof(ComEventInterfaceAttribute))))
             {
-                Type source = events.GetCustomAttribute<ComEventInterfaceAttribute>().SourceInterface;
-                ControlStandIn control = new ControlStandIn(source);
-                IDisposable provider = (IDisposable)Activator.CreateInstance(events.GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider, control);
-                provider.Dispose();
+                ControlStandIn control = new ControlStandIn(events.GetCustomAttribute<ComEventInterfaceAttribute>().SourceInterface);
+                ((IDisposable)Runtime.Connect(events, control)).Dispose();
             }
         }
 

@@ -16,8 +16,12 @@ namespace Tests
         /// </summary>
         public static TEvent Connect<TEvent>(object control)
         {
-            ComEventInterfaceAttribute events = typeof(TEvent).GetCustomAttribute<ComEventInterfaceAttribute>();
-            return (TEvent)Activator.CreateInstance(events.EventProvider, control);
+            return (TEvent)Connect(typeof(TEvent), control);
+        }
+
+        public static object Connect(Type events, object control)
+        {
+            return Activator.CreateInstance(events.GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider, control);
         }
 
         /// <summary>

@@ -1,9 +1,5 @@
-#pragma warning disable 108
-
 namespace DWGVIEWXLib
 {
-    using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     /// <summary>
