@@ -334,6 +334,21 @@ namespace DWGVIEWXLib
 
         public void Dispose()
         {
+            lock (this)
+            {
+                // Every sink still advised is unadvised, and the connection point is released, so
+                // a later add connects again through Init.
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_DDwgViewXEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
  
