@@ -1,5 +1,3 @@
-#pragma warning disable 108
-
 namespace DWGVIEWXLib
 {
     using System;
@@ -240,15 +238,15 @@ namespace DWGVIEWXLib
                     // The connection is made on the first add. It is made again after the last
                     // remove has released it.
                     if (m_ConnectionPoint == null) { Init(); }
-                    _DDwgViewXEvents_SinkHelper _DDwgViewXEvents_SinkHelper = new _DDwgViewXEvents_SinkHelper();
+                    _DDwgViewXEvents_SinkHelper sinkHelper = new _DDwgViewXEvents_SinkHelper();
                     int dwCookie = 0;
                     // If Advise throws, the sink is never added to the list, so the list stays as
                     // it was.
-                    m_ConnectionPoint.Advise(_DDwgViewXEvents_SinkHelper, out dwCookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                     // The cookie is kept because Unadvise needs it to disconnect this sink.
-                    _DDwgViewXEvents_SinkHelper.m_dwCookie = dwCookie;
-                    _DDwgViewXEvents_SinkHelper.m_MouseDownDelegate = value;
-                    m_aEventSinkHelpers.Add(_DDwgViewXEvents_SinkHelper);
+                    sinkHelper.m_dwCookie = dwCookie;
+                    sinkHelper.m_MouseDownDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove
@@ -260,12 +258,12 @@ namespace DWGVIEWXLib
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; index++)
                     {
-                        _DDwgViewXEvents_SinkHelper _DDwgViewXEvents_SinkHelper = (_DDwgViewXEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _DDwgViewXEvents_SinkHelper sinkHelper = (_DDwgViewXEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Only the first sink whose delegate equals the handler is removed. A
                         // handler added twice must be removed twice.
-                        if (_DDwgViewXEvents_SinkHelper.m_MouseDownDelegate == null || !_DDwgViewXEvents_SinkHelper.m_MouseDownDelegate.Equals(value)) continue;
+                        if (sinkHelper.m_MouseDownDelegate == null || !sinkHelper.m_MouseDownDelegate.Equals(value)) continue;
                         m_aEventSinkHelpers.RemoveAt(index);
-                        m_ConnectionPoint.Unadvise(_DDwgViewXEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count was read before RemoveAt, so a value of 1 means the shared list is
                         // now empty. Handlers of both events count toward it.
                         if (count <= 1)
@@ -289,12 +287,12 @@ namespace DWGVIEWXLib
                 lock (this)
                 {
                     if (m_ConnectionPoint == null) { Init(); }
-                    _DDwgViewXEvents_SinkHelper _DDwgViewXEvents_SinkHelper = new _DDwgViewXEvents_SinkHelper();
+                    _DDwgViewXEvents_SinkHelper sinkHelper = new _DDwgViewXEvents_SinkHelper();
                     int dwCookie = 0;
-                    m_ConnectionPoint.Advise(_DDwgViewXEvents_SinkHelper, out dwCookie);
-                    _DDwgViewXEvents_SinkHelper.m_dwCookie = dwCookie;
-                    _DDwgViewXEvents_SinkHelper.m_MouseUpDelegate = value;
-                    m_aEventSinkHelpers.Add(_DDwgViewXEvents_SinkHelper);
+                    m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                    sinkHelper.m_dwCookie = dwCookie;
+                    sinkHelper.m_MouseUpDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove
@@ -305,10 +303,10 @@ namespace DWGVIEWXLib
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; index++)
                     {
-                        _DDwgViewXEvents_SinkHelper _DDwgViewXEvents_SinkHelper = (_DDwgViewXEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_DDwgViewXEvents_SinkHelper.m_MouseUpDelegate == null || !_DDwgViewXEvents_SinkHelper.m_MouseUpDelegate.Equals(value)) continue;
+                        _DDwgViewXEvents_SinkHelper sinkHelper = (_DDwgViewXEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_MouseUpDelegate == null || !sinkHelper.m_MouseUpDelegate.Equals(value)) continue;
                         m_aEventSinkHelpers.RemoveAt(index);
-                        m_ConnectionPoint.Unadvise(_DDwgViewXEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count was read before RemoveAt, so a value of 1 means the shared list,
                         // which also holds MouseDown sinks, is now empty.
                         if (count <= 1)
