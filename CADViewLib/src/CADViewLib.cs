@@ -9,7 +9,7 @@ namespace CADViewLib
     /// member dispatches by its DispId, so the DispId, not the C# name or order, must match the
     /// type library.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), Guid("09EE256C-303E-4B6E-9FFF-3D26E4E94A96"), ClassInterface((short) 0), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("09EE256C-303E-4B6E-9FFF-3D26E4E94A96"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0")]
     public class ArcClass : IArc, Arc, IEntityEvents_Event
     {
         /// <summary>
@@ -23,17 +23,17 @@ namespace CADViewLib
         [DispId(203), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
         /// <summary>
-        /// TypeLibFunc 0x40 marks this member hidden in the type library, so it is kept out of
+        /// FHidden marks this member hidden in the type library, so it is kept out of
         /// browsing lists but can still be called; CreateEntity and FreeEntity carry this flag on
         /// every class.
         /// </summary>
-        [TypeLibFunc((short) 0x40), DispId(204), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(204), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CreateEntity();
         /// <summary>
         /// FreeEntity releases the native entity; members called on this wrapper after it
         /// presumably act on a freed object, so call it last.
         /// </summary>
-        [DispId(0xcd), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0xcd), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void FreeEntity();
         /// <summary>
         /// The Full flag is passed straight to the component; only a bool reports success, and any
@@ -99,7 +99,7 @@ namespace CADViewLib
     /// Shares the common entity members and DispIds with the other entity classes and adds text
     /// members at 0x12D to 0x12F.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("43F5BAF6-0764-4B61-B0D1-B512804A631F"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("43F5BAF6-0764-4B61-B0D1-B512804A631F"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AttDefClass : IAttDef, AttDef, IEntityEvents_Event
     {
         [DispId(202), MethodImpl(MethodImplOptions.InternalCall)]
@@ -108,9 +108,9 @@ namespace CADViewLib
 
         [DispId(203), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(204)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(204)]
         public virtual extern void CreateEntity();
-        [DispId(0xcd), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0xcd), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void FreeEntity();
         [DispId(0xce), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool GetBoxPoints([In] bool Full);
@@ -153,7 +153,7 @@ namespace CADViewLib
     /// Same member set and DispIds as AttDefClass; keep the two in step when the type library
     /// changes.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("9A6A346C-80BD-4064-AC14-55FCF8A1E254"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("9A6A346C-80BD-4064-AC14-55FCF8A1E254"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AttribClass : IAttrib, Attrib, IEntityEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(202)]
@@ -162,9 +162,9 @@ namespace CADViewLib
 
         [DispId(203), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
-        [TypeLibFunc((short) 0x40), DispId(204), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(204), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CreateEntity();
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FreeEntity();
         [DispId(0xce), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool GetBoxPoints([In] bool Full);
@@ -195,7 +195,7 @@ namespace CADViewLib
     /// Exposes only the common entity members; the DispIds 202 to 0xE1 are shared across every
     /// entity class.
     /// </summary>
-    [ComImport, ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("4C9FCC60-6EF8-4F2F-BC6F-4CCD5D6BE4AF"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("4C9FCC60-6EF8-4F2F-BC6F-4CCD5D6BE4AF"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class BlockClass : IBlock, Block, IEntityEvents_Event
     {
         [DispId(202), MethodImpl(MethodImplOptions.InternalCall)]
@@ -204,9 +204,9 @@ namespace CADViewLib
 
         [DispId(203), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(204), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(204), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void CreateEntity();
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd)]
         public virtual extern void FreeEntity();
         [DispId(0xce), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool GetBoxPoints([In] bool Full);
@@ -230,7 +230,7 @@ namespace CADViewLib
     /// Line entity wrapper with only the common entity members; its Guid identifies the line
     /// coclass to COM activation.
     /// </summary>
-    [ComImport, ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("775F9F48-ED45-4B9F-8D4F-29FF487978FE"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), Guid("775F9F48-ED45-4B9F-8D4F-29FF487978FE"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CADLineClass : ICADLine, CADLine, IEntityEvents_Event
     {
         [DispId(202), MethodImpl(MethodImplOptions.InternalCall)]
@@ -239,9 +239,9 @@ namespace CADViewLib
 
         [DispId(203), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(204)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(204)]
         public virtual extern void CreateEntity();
-        [DispId(0xcd), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [DispId(0xcd), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FreeEntity();
         [DispId(0xce), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool GetBoxPoints([In] bool Full);

@@ -9,7 +9,7 @@ namespace CADViewLib {
     /// </summary>
     [Guid("F85B334D-D3A0-49B3-907C-9208E72D7609")]
     [ComImport()]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IArc : IEntity {
 
         [DispId(202)]
@@ -22,12 +22,12 @@ namespace CADViewLib {
         void AddEntity([In()] [MarshalAs(UnmanagedType.Interface)] Entity AEntity);
 
         [DispId(204)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void CreateEntity();
 
         [DispId(205)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FreeEntity();
 

@@ -10,7 +10,7 @@ namespace CADViewLib {
     /// </summary>
     [Guid("289F7051-0BAA-491E-99D4-F4AB2B8BFA44")]
     [ComImport()]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IAttDef : IText {
 
         /// <summary>
@@ -27,16 +27,16 @@ namespace CADViewLib {
         void AddEntity([In()] [MarshalAs(UnmanagedType.Interface)] Entity AEntity);
 
         /// <summary>
-        /// TypeLibFunc 64 marks this member hidden in the type library, so object browsers do not
+        /// FHidden marks this member hidden in the type library, so object browsers do not
         /// list it.
         /// </summary>
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(204)]
         void CreateEntity();
 
         [DispId(205)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FreeEntity();
 

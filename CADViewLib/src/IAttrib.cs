@@ -10,7 +10,7 @@ namespace CADViewLib {
     /// </summary>
     [Guid("0A030DB7-0F3A-49B6-BB13-C8694983B43D")]
     [ComImport()]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IAttrib : IAttDef {
         
         /// <summary>
@@ -27,10 +27,10 @@ namespace CADViewLib {
         void AddEntity([In()] [MarshalAs(UnmanagedType.Interface)] Entity AEntity);
         
         /// <summary>
-        /// TypeLibFunc 64 hides CreateEntity from type library browsers; code can still call it.
+        /// FHidden hides CreateEntity from type library browsers; code can still call it.
         /// </summary>
         [DispId(204)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void CreateEntity();
         
@@ -38,7 +38,7 @@ namespace CADViewLib {
         /// FreeEntity is hidden in the type library in the same way as CreateEntity.
         /// </summary>
         [DispId(205)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FreeEntity();
         

@@ -5,12 +5,12 @@ namespace CADViewLib {
     
     
     /// <summary>
-    /// InterfaceType 1 declares a plain IUnknown interface, so it is reached only through its
-    /// vtable and never through IDispatch.
+    /// InterfaceIsIUnknown declares a plain IUnknown interface, so it is reached only through
+    /// its vtable and never through IDispatch.
     /// </summary>
     [Guid("140A5E93-B304-41D0-9D22-556D445FB49B")]
     [ComImport()]
-    [InterfaceType(((short)(1)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IAutoObjAccess {
         
         /// <summary>

@@ -5,13 +5,13 @@ namespace CADViewLib {
     
     
     /// <summary>
-    /// InterfaceType 2 makes this a dispinterface, so the source raises these events through
-    /// IDispatch.Invoke using the DispIds below.
+    /// InterfaceIsIDispatch makes this a dispinterface, so the source raises these events
+    /// through IDispatch.Invoke using the DispIds below.
     /// </summary>
     [Guid("16D0CD6F-EC05-4AD8-B1A6-D6C0513743DC")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IBlockEvents {
         
         [DispId(201)]

@@ -10,7 +10,7 @@ namespace CADViewLib {
     /// </summary>
     [Guid("FE5230C9-C78E-42E0-94EB-07F9A0B4FB33")]
     [ComImport()]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface ICADLine : IEntity {
         
         [DispId(202)]
@@ -23,9 +23,9 @@ namespace CADViewLib {
         void AddEntity([In()] [MarshalAs(UnmanagedType.Interface)] Entity AEntity);
         
         /// <summary>
-        /// TypeLibFunc 64 hides CreateEntity in the type library.
+        /// FHidden hides CreateEntity in the type library.
         /// </summary>
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(204)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void CreateEntity();
@@ -34,7 +34,7 @@ namespace CADViewLib {
         /// FreeEntity is also hidden in the type library.
         /// </summary>
         [DispId(205)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FreeEntity();
         

@@ -9,8 +9,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("B9CABB65-E7C4-47A5-9398-FA6EF4D7C0CB")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface ICADLineEvents {
         
         [DispId(201)]

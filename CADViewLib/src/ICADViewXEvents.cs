@@ -10,8 +10,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("BCEA4A79-27A2-41CD-B917-B5CF75A0F8DD")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface ICADViewXEvents {
 
         [DispId(201)]

@@ -9,8 +9,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("9F786A66-A728-43AF-AE39-782E687A7A30")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IConverterEvents {
     }
 }

@@ -18,8 +18,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("397F7518-3200-461B-8850-0EE85E2BDCBF")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IDXFImageEvents {
 
         [DispId(201)]

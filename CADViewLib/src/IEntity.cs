@@ -10,7 +10,7 @@ namespace CADViewLib {
     /// </summary>
     [Guid("6C82BAAA-3D19-49C4-9E00-1DB908592EF6")]
     [ComImport()]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IEntity {
 
         [DispId(202)]
@@ -23,12 +23,12 @@ namespace CADViewLib {
         void AddEntity([In()] [MarshalAs(UnmanagedType.Interface)] Entity AEntity);
 
         [DispId(204)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void CreateEntity();
 
         [DispId(205)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void FreeEntity();
 

@@ -9,8 +9,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("35C14735-73A8-4F5F-82FA-C260B6A5FF1F")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IEntityEvents {
 
         [DispId(201)]

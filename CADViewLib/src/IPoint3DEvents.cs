@@ -9,8 +9,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("6BF3E507-F41E-4A84-AA13-16AEA5E3E1F9")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IPoint3DEvents {
 
         [DispId(201)]

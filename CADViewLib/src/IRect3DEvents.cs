@@ -9,8 +9,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("6C8DAC2C-7FEF-4706-82CC-31CAD0E4AF77")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IRect3DEvents {
 
         [DispId(201)]

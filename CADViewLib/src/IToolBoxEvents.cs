@@ -9,8 +9,8 @@ namespace CADViewLib {
     /// </summary>
     [Guid("E7ED17F5-CF84-48B1-929E-8564AD2FDF48")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
-    [TypeLibType(((short)(4096)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IToolBoxEvents {
     }
 

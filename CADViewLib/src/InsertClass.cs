@@ -9,7 +9,7 @@ namespace CADViewLib
     /// Runtime-callable wrapper for the COM coclass with this GUID; instances are created and owned
     /// by the COM runtime, and entity events arrive through the IEntityEvents source interface.
     /// </summary>
-    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), TypeLibType((short) 2), Guid("710CBAAA-69AA-45BE-8BC9-E4BC7D972AB8")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("710CBAAA-69AA-45BE-8BC9-E4BC7D972AB8")]
     public class InsertClass : IInsert, Insert, IEntityEvents_Event
     {
         /// <summary>
@@ -21,12 +21,12 @@ namespace CADViewLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcb)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
         /// <summary>
-        /// TypeLibFunc 0x40 marks this member hidden in the type library; it is paired with
+        /// FHidden marks this member hidden in the type library; it is paired with
         /// FreeEntity below.
         /// </summary>
-        [TypeLibFunc(0x40), DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CreateEntity();
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void FreeEntity();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xce)]
         public virtual extern bool GetBoxPoints([In] bool Full);

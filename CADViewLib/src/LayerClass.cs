@@ -9,7 +9,7 @@ namespace CADViewLib
     /// COM wrapper for layer objects; it only exposes the shared entity members, under the same
     /// DispIds as the other entity classes.
     /// </summary>
-    [ComImport, Guid("5A8D2C75-1B24-46E9-9E85-29BB1ED8E98E"), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("5A8D2C75-1B24-46E9-9E85-29BB1ED8E98E"), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class LayerClass : ILayer, Layer, IEntityEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xca)] [return: MarshalAs(UnmanagedType.BStr)]
@@ -17,12 +17,12 @@ namespace CADViewLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcb)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
         /// <summary>
-        /// Hidden in the type library (flag 0x40) and paired with FreeEntity; the COM object
+        /// Hidden in the type library (FHidden) and paired with FreeEntity; the COM object
         /// manages the lifetime of its native entity.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40), DispId(0xcc)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0xcc)]
         public virtual extern void CreateEntity();
-        [TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd)]
         public virtual extern void FreeEntity();
         /// <summary>
         /// The bool result comes from the COM side; Full is passed through unchanged.

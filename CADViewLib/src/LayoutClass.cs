@@ -9,7 +9,7 @@ namespace CADViewLib
     /// COM wrapper for layouts; it has no layout-specific members, only the shared entity set under
     /// the same DispIds.
     /// </summary>
-    [ComImport, ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), Guid("E68587DD-AF84-42C0-8C4F-469536928780")]
+    [ComImport, ComSourceInterfaces("CADViewLib.IEntityEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("E68587DD-AF84-42C0-8C4F-469536928780")]
     public class LayoutClass : ILayout, Layout, IEntityEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xca)] [return: MarshalAs(UnmanagedType.BStr)]
@@ -17,12 +17,12 @@ namespace CADViewLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcb)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
         /// <summary>
-        /// The hidden create/free pair (TypeLibFunc 0x40) is kept so the interface layout matches
+        /// The hidden create/free pair (FHidden) is kept so the interface layout matches
         /// the type library.
         /// </summary>
-        [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)]
+        [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void CreateEntity();
-        [TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0xcd)]
         public virtual extern void FreeEntity();
         /// <summary>
         /// Any interface reordering or DispId change must follow the type library, or late-bound

@@ -9,16 +9,16 @@ namespace CADViewLib
     /// COM wrapper for polylines: shared entity members plus indexed access to points, arrows and
     /// area.
     /// </summary>
-    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("FBDA4BE8-650E-48C7-8382-09827CC23FA2"), TypeLibType((short) 2), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("FBDA4BE8-650E-48C7-8382-09827CC23FA2"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("CADViewLib.IEntityEvents\0\0")]
     public class PolylineClass : IPolyline, Polyline, IEntityEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xca)] [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string EntName();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcb)]
         public virtual extern void AddEntity([In, MarshalAs(UnmanagedType.Interface)] Entity AEntity);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcc), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcc), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void CreateEntity();
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40), DispId(0xcd)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0xcd)]
         public virtual extern void FreeEntity();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xce)]
         public virtual extern bool GetBoxPoints([In] bool Full);
