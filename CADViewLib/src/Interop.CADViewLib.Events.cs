@@ -18,22 +18,20 @@ namespace CADViewLib
 			}
 		}
 		private void Finalize() {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
 				{
 					foreach (IRect3DEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
-					Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -65,22 +63,20 @@ namespace CADViewLib
 			}
 		}
 		private void Finalize() {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
 				{
 					foreach (IEntityEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
-					Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -128,22 +124,20 @@ namespace CADViewLib
 			}
 		}
 		private void Finalize() {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
 				{
 					foreach (IDXFImageEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
-					Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -159,22 +153,20 @@ namespace CADViewLib
 			}
 		}
 		private void Finalize() {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
 				{
 					foreach (IPoint3DEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
-					Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -182,22 +174,20 @@ namespace CADViewLib
 	sealed internal partial class IToolBoxEvents_EventProvider
 	{
 		private void Finalize() {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
 				{
 					foreach (IToolBoxEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
 						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
-					Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}

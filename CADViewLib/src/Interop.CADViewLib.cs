@@ -49,13 +49,13 @@ namespace CADViewLib
 		/// again.
 		/// </summary>
 		private void Init() {
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-			tmp = null;
-			Guid tmpGuid;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+			point = null;
+			Guid riid;
 			// Guid(byte[]) reads the first three fields little-endian, so this array is not the
 			// same byte sequence as the GUID's string form. Any rewrite as a string must reorder
 			// those fields.
-			tmpGuid = new Guid(new byte[] {
+			riid = new Guid(new byte[] {
 	44,
 	172,
 	141,
@@ -72,8 +72,8 @@ namespace CADViewLib
 	228,
 	175,
 	119});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -82,9 +82,7 @@ namespace CADViewLib
 		/// add and remove run one at a time per provider.
 		/// </summary>
 		public void add_Changed(IRect3DEvents_ChangedEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -103,7 +101,7 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
@@ -113,9 +111,7 @@ namespace CADViewLib
 		/// matches. A handler that was never added, or a call before any add, changes nothing.
 		/// </summary>
 		public void remove_Changed(IRect3DEvents_ChangedEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -125,7 +121,7 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IRect3DEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IRect3DEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_ChangedDelegate != null) && (sinkHelper.m_ChangedDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_ChangedDelegate != null) && (sinkHelper.m_ChangedDelegate.Equals(handler))))
 						{
 							// The helper leaves the list before Unadvise, so it is gone from the
 							// list even when Unadvise throws.
@@ -137,7 +133,7 @@ namespace CADViewLib
 							// next add then calls Init again.
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -151,7 +147,7 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
@@ -228,10 +224,10 @@ namespace CADViewLib
 		private ArrayList m_aEventSinkHelpers;
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init() {
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-			tmp = null;
-			Guid tmpGuid;
-			tmpGuid = new Guid(new byte[] {
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+			point = null;
+			Guid riid;
+			riid = new Guid(new byte[] {
 	53,
 	71,
 	193,
@@ -248,14 +244,12 @@ namespace CADViewLib
 	165,
 	255,
 	31});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_OnDraw(IEntityEvents_OnDrawEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -271,14 +265,12 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void remove_OnDraw(IEntityEvents_OnDrawEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -290,7 +282,7 @@ namespace CADViewLib
 						sinkHelper = ((IEntityEvents_SinkHelper)(m_aEventSinkHelpers[index]));
 						// Only helpers created by add_OnDraw have this field set, so a helper
 						// advised for another event never matches here.
-						if (((sinkHelper.m_OnDrawDelegate != null) && (sinkHelper.m_OnDrawDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_OnDrawDelegate != null) && (sinkHelper.m_OnDrawDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -300,7 +292,7 @@ namespace CADViewLib
 							// handler while an OnIterate handler remains keeps the connection.
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -310,14 +302,12 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void add_OnBoxPointProc(IEntityEvents_OnBoxPointProcEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -333,13 +323,11 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		public void remove_OnBoxPointProc(IEntityEvents_OnBoxPointProcEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -349,13 +337,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IEntityEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IEntityEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_OnBoxPointProcDelegate != null) && (sinkHelper.m_OnBoxPointProcDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_OnBoxPointProcDelegate != null) && (sinkHelper.m_OnBoxPointProcDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -365,14 +353,12 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void add_OnIterate(IEntityEvents_OnIterateEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -388,13 +374,11 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		public void remove_OnIterate(IEntityEvents_OnIterateEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -404,13 +388,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IEntityEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IEntityEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_OnIterateDelegate != null) && (sinkHelper.m_OnIterateDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_OnIterateDelegate != null) && (sinkHelper.m_OnIterateDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -420,7 +404,7 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
@@ -507,10 +491,10 @@ namespace CADViewLib
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		
 		private void Init() {
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-			tmp = null;
-			Guid tmpGuid;
-			tmpGuid = new Guid(new byte[] {
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+			point = null;
+			Guid riid;
+			riid = new Guid(new byte[] {
 	24,
 	117,
 	127,
@@ -527,14 +511,12 @@ namespace CADViewLib
 	43,
 	220,
 	191});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_OnLayoutChange(IDXFImageEvents_OnLayoutChangeEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -550,14 +532,12 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void remove_OnLayoutChange(IDXFImageEvents_OnLayoutChangeEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -567,13 +547,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IDXFImageEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IDXFImageEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_OnLayoutChangeDelegate != null) && (sinkHelper.m_OnLayoutChangeDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_OnLayoutChangeDelegate != null) && (sinkHelper.m_OnLayoutChangeDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -583,14 +563,12 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void add_OnConnect(IDXFImageEvents_OnConnectEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -606,13 +584,11 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		public void remove_OnConnect(IDXFImageEvents_OnConnectEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -622,13 +598,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IDXFImageEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IDXFImageEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_OnConnectDelegate != null) && (sinkHelper.m_OnConnectDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_OnConnectDelegate != null) && (sinkHelper.m_OnConnectDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -638,13 +614,11 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		public void add_OnDisconnect(IDXFImageEvents_OnDisconnectEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -660,13 +634,11 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		public void remove_OnDisconnect(IDXFImageEvents_OnDisconnectEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -676,13 +648,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IDXFImageEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IDXFImageEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_OnDisconnectDelegate != null) && (sinkHelper.m_OnDisconnectDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_OnDisconnectDelegate != null) && (sinkHelper.m_OnDisconnectDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -692,14 +664,12 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void add_Changed(IDXFImageEvents_ChangedEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -715,14 +685,12 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void remove_Changed(IDXFImageEvents_ChangedEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -732,13 +700,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IDXFImageEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IDXFImageEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_ChangedDelegate != null) && (sinkHelper.m_ChangedDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_ChangedDelegate != null) && (sinkHelper.m_ChangedDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -748,14 +716,12 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void add_Progress(IDXFImageEvents_ProgressEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -771,13 +737,11 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		public void remove_Progress(IDXFImageEvents_ProgressEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -787,13 +751,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IDXFImageEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IDXFImageEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_ProgressDelegate != null) && (sinkHelper.m_ProgressDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_ProgressDelegate != null) && (sinkHelper.m_ProgressDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -803,7 +767,7 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
@@ -847,10 +811,10 @@ namespace CADViewLib
 		private ArrayList m_aEventSinkHelpers;
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init() {
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-			tmp = null;
-			Guid tmpGuid;
-			tmpGuid = new Guid(new byte[] {
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+			point = null;
+			Guid riid;
+			riid = new Guid(new byte[] {
 	7,
 	229,
 	243,
@@ -867,8 +831,8 @@ namespace CADViewLib
 	227,
 	225,
 	249});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -876,9 +840,7 @@ namespace CADViewLib
 		/// and handler under the lock.
 		/// </summary>
 		public void add_Changed(IPoint3DEvents_ChangedEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint == null))
 				{
@@ -894,14 +856,12 @@ namespace CADViewLib
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
 		public void remove_Changed(IPoint3DEvents_ChangedEventHandler handler) {
-			System.Object tmp;
-			tmp = this;
-			System.Threading.Monitor.Enter((object)(tmp));
+			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_aEventSinkHelpers != null))
 				{
@@ -911,13 +871,13 @@ namespace CADViewLib
 					for (index = 0; index < count; index = (index + 1)) {
 						IPoint3DEvents_SinkHelper sinkHelper;
 						sinkHelper = ((IPoint3DEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-						if (((sinkHelper.m_ChangedDelegate != null) && (sinkHelper.m_ChangedDelegate.Equals((object)(handler)))))
+						if (((sinkHelper.m_ChangedDelegate != null) && (sinkHelper.m_ChangedDelegate.Equals(handler))))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if ((count == 1))
 							{
-								Marshal.ReleaseComObject(((object)(m_ConnectionPoint)));
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -927,7 +887,7 @@ namespace CADViewLib
 				}
 			}
 			finally {
-				System.Threading.Monitor.Exit((object)(tmp));
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		
@@ -963,10 +923,10 @@ namespace CADViewLib
 		private ArrayList m_aEventSinkHelpers;
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init() {
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-			tmp = null;
-			Guid tmpGuid;
-			tmpGuid = new Guid(new byte[] {
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+			point = null;
+			Guid riid;
+			riid = new Guid(new byte[] {
 	245,
 	23,
 	237,
@@ -983,8 +943,8 @@ namespace CADViewLib
 	47,
 	223,
 	72});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
