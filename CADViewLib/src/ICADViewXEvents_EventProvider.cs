@@ -36,7 +36,7 @@ namespace CADViewLib {
             // A failing HRESULT from the container surfaces here as an exception before either
             // field is set, so the provider stays unconnected.
             m_ConnectionPointContainer.FindConnectionPoint(ref g_IID_ICADViewXEvents, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // Created only after the lookup succeeds, so in the shown code a non-null list always
             // comes with a connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -113,8 +113,7 @@ namespace CADViewLib {
                             // method still matches. A null pDelegate never matches, so the call
                             // changes nothing.
                             if (((pSinkHelper.m_OnActivateDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnActivateDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnActivateDelegate.Equals(pDelegate))) {
                                 // Only the first matching entry is removed, so a delegate added
                                 // twice needs two removes. The entry leaves the list before
                                 // Unadvise runs, so if Unadvise throws, the list no longer holds
@@ -206,8 +205,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnClickDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnClickDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnClickDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -275,8 +273,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnCreateDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnCreateDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnCreateDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -344,8 +341,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnDblClickDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnDblClickDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnDblClickDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -413,8 +409,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnDestroyDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnDestroyDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnDestroyDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -482,8 +477,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnDeactivateDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnDeactivateDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnDeactivateDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -549,8 +543,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnKeyPressDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnKeyPressDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnKeyPressDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -617,8 +610,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnPaintDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnPaintDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnPaintDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -685,8 +677,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnMouseWheelDownDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnMouseWheelDownDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnMouseWheelDownDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -752,8 +743,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnMouseWheelUpDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnMouseWheelUpDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnMouseWheelUpDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -820,8 +810,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnToolButtonClickDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnToolButtonClickDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnToolButtonClickDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -888,8 +877,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnProgressDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnProgressDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnProgressDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -955,8 +943,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnMouseDownDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnMouseDownDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnMouseDownDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1023,8 +1010,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnMouseUpDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnMouseUpDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnMouseUpDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1090,8 +1076,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnMouseMoveDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnMouseMoveDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnMouseMoveDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1158,8 +1143,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnBeforeLoadDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnBeforeLoadDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnBeforeLoadDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1225,8 +1209,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnAfterLoadDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnAfterLoadDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnAfterLoadDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1293,8 +1276,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnScalingDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnScalingDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnScalingDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1361,8 +1343,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnLayoutChangeDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnLayoutChangeDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnLayoutChangeDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1428,8 +1409,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnKeyDownDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnKeyDownDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnKeyDownDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1496,8 +1476,7 @@ namespace CADViewLib {
                         do {
                             pSinkHelper = ((ICADViewXEvents_SinkHelper)(m_aEventSinkHelpers[EventIndex]));
                             if (((pSinkHelper.m_OnIterateDelegate != null) 
-                                        && (((System.Delegate)(pSinkHelper.m_OnIterateDelegate))
-                                                .Equals(((System.Delegate)(pDelegate))) == true))) {
+                                        && pSinkHelper.m_OnIterateDelegate.Equals(pDelegate))) {
                                 m_aEventSinkHelpers.RemoveAt(EventIndex);
                                 m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
                                 if ((EventCount > 1)) {
@@ -1526,8 +1505,8 @@ namespace CADViewLib {
         /// not an IConnectionPointContainer fails the cast here with InvalidCastException. A null
         /// argument passes the cast and fails later, when Init calls FindConnectionPoint.
         /// </summary>
-        public ICADViewXEvents_EventProvider(object cp) {
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(cp));
+        public ICADViewXEvents_EventProvider(object container) {
+            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         
         public void Dispose() {
