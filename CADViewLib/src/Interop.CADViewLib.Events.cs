@@ -4,8 +4,9 @@ namespace CADViewLib
 {
 	/// <summary>
 	/// The other part of each provider: its events, routed to its add_ and remove_ methods, and the
-	/// Finalize that Dispose calls. Finalize unadvises every helper's cookie, releases the
-	/// connection point and clears both fields, so a later add connects again through Init.
+	/// ReleaseEventSinks that Dispose calls. ReleaseEventSinks unadvises every helper's cookie,
+	/// releases the connection point and clears both fields, so a later add connects again through
+	/// Init.
 	/// </summary>
 	sealed internal partial class IRect3DEvents_EventProvider
 	{
@@ -17,7 +18,7 @@ namespace CADViewLib
 				this.remove_Changed(value);
 			}
 		}
-		private void Finalize() {
+		private void ReleaseEventSinks() {
 			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
@@ -62,7 +63,7 @@ namespace CADViewLib
 				this.remove_OnIterate(value);
 			}
 		}
-		private void Finalize() {
+		private void ReleaseEventSinks() {
 			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
@@ -123,7 +124,7 @@ namespace CADViewLib
 				this.remove_Progress(value);
 			}
 		}
-		private void Finalize() {
+		private void ReleaseEventSinks() {
 			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
@@ -152,7 +153,7 @@ namespace CADViewLib
 				this.remove_Changed(value);
 			}
 		}
-		private void Finalize() {
+		private void ReleaseEventSinks() {
 			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))
@@ -173,7 +174,7 @@ namespace CADViewLib
 
 	sealed internal partial class IToolBoxEvents_EventProvider
 	{
-		private void Finalize() {
+		private void ReleaseEventSinks() {
 			System.Threading.Monitor.Enter(this);
 			try {
 				if ((m_ConnectionPoint != null))

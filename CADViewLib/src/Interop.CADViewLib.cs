@@ -161,12 +161,12 @@ namespace CADViewLib
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
 		}
 		/// <summary>
-		/// Runs the finalization logic now, then suppresses the finalizer so that logic does not
-		/// run a second time.
+		/// Disconnects every handler through ReleaseEventSinks, then suppresses finalization, as
+		/// ICADViewXEvents_EventProvider does.
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
+			this.ReleaseEventSinks();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -415,7 +415,7 @@ namespace CADViewLib
 		}
 		public void Dispose()
 		{
-			this.Finalize();
+			this.ReleaseEventSinks();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -777,7 +777,7 @@ namespace CADViewLib
 		}
 		public void Dispose()
 		{
-			this.Finalize();
+			this.ReleaseEventSinks();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -898,7 +898,7 @@ namespace CADViewLib
 		}
 		public void Dispose()
 		{
-			this.Finalize();
+			this.ReleaseEventSinks();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -957,7 +957,7 @@ namespace CADViewLib
 		}
 		public void Dispose()
 		{
-			this.Finalize();
+			this.ReleaseEventSinks();
 			GC.SuppressFinalize(this);
 		}
 	}
